@@ -236,6 +236,7 @@ namespace iFOGMonitor
 			this.txtLogFile.TabIndex = 160;
 
 			this.txtLogFile.MouseDown += new System.Windows.Forms.MouseEventHandler(this.txtLogFile_MouseDown);
+			this.txtLogFile.MouseLeave += new System.EventHandler(this.txtLogFile_MouseLeave);
 
 			//
 			//label1
