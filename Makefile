@@ -1,0 +1,17 @@
+# iFOG Monitor under Mono: make test (build and run the tests), make run (the program with the device stand-in)
+PORT ?= /tmp/ifog-gyro
+PRELOAD = $(CURDIR)/stubs/ptyserial.so
+
+build: $(PRELOAD)
+	dotnet build src
+
+$(PRELOAD): stubs/ptyserial.c
+	gcc -shared -fPIC -o $@ $< -ldl
+
+test: $(PRELOAD)
+	LD_PRELOAD=$(PRELOAD) xvfb-run -a dotnet test tests
+
+run: build
+	stubs/ifog-device $(PORT) & \
+	LD_PRELOAD=$(PRELOAD) mono src/bin/Debug/net48/iFOGMonitor.exe; \
+	kill $$!
