@@ -9,7 +9,7 @@ $(PRELOAD): stubs/ptyserial.c
 	gcc -shared -fPIC -o $@ $< -ldl
 
 test: $(PRELOAD)
-	LD_PRELOAD=$(PRELOAD) xvfb-run -a dotnet test tests
+	LD_PRELOAD=$(PRELOAD) XDG_DATA_HOME=$(CURDIR)/tests/bin/data xvfb-run -a sh -c 'jwm 2>/dev/null & dotnet test tests'
 
 run: build
 	stubs/ifog-device $(PORT) & \
