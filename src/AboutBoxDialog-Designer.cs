@@ -5,17 +5,6 @@ namespace iFOGMonitor
 {
 	public partial class AboutBoxDialog
 	{
-		private System.ComponentModel.IContainer components = null;
-
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && components != null)
-			{
-				components.Dispose();
-			}
-			base.Dispose(disposing);
-		}
-
 		private void InitializeComponent()
 		{
 			this.lblProductName = new Label();
