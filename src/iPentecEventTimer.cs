@@ -13,7 +13,7 @@ namespace iFOGMonitor
 		private volatile int generation = 0;
 
 		// 間隔 (ms)
-		public int Interval { get; set; } = 100;
+		public int Interval { get; set; }
 
 		public bool Enabled
 		{
