@@ -90,6 +90,12 @@ namespace iFOGMonitor
 			this.iPentecEventTimer.Enabled = false;
 			this.iPentecEventTimer.OnTimer -= new iPentecEventTimer.OnTimerDelegate(iPentecEventTimer1_OnTimer);
 
+			// ログ中なら、貯めこんだログを出力して止める
+			if (this.IsLog)
+			{
+				LogStop();
+			}
+
 			cmprctmr = null;
 		}
 
@@ -240,6 +246,13 @@ namespace iFOGMonitor
 
 		private void LogStop()
 		{
+			// 貯めこんだログを出力
+			if (this.LogData.Length > 0)
+			{
+				OutputLogDataFile(this.LogData);
+				this.LogData = "";
+			}
+
 			this.mLogStart.Text = START;
 			this.mLogStart.Image = global::iFOGMonitor.Properties.Resources.Start;
 			this.lblProgressBar.Visible = false;

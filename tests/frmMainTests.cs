@@ -105,9 +105,12 @@ namespace iFOGMonitor.Tests
 
 			Assert.True(Get<SerialPort>(this.Form, "SerialPort").IsOpen);
 			Assert.True(WaitFor(() => File.Exists(file) && File.ReadAllLines(file).Length >= 5));
+			int written = File.ReadAllLines(file).Length;
 			Click("mLogStart");
 			Assert.False(Get<bool>(this.Form, "IsLog"));
 			string[] lines = File.ReadAllLines(file);
+			// 貯めこんだ行も Stop で出力される
+			Assert.True(lines.Length > written);
 			Assert.Equal("Status,AngularVelocity,Temperature(CH1)", lines[0]);
 			Assert.Equal("00,2.000000,125.000", lines[1]);
 		}
@@ -117,12 +120,17 @@ namespace iFOGMonitor.Tests
 		{
 			StartDevice("2000 100 00");
 			this.Form.Show();
-			Click("mStart");
+			string file = Path.Combine(this.LogFolder, Today + "00.csv");
+			Click("mLogStart");
+			Assert.True(WaitFor(() => File.Exists(file) && File.ReadAllLines(file).Length >= 5));
+			int written = File.ReadAllLines(file).Length;
 
 			Click("mExit");
 
 			Assert.True(this.Form.IsDisposed);
 			Assert.False(Get<iPentecEventTimer>(this.Form, "iPentecEventTimer").Enabled);
+			// ログ中の終了でも、貯めこんだ行は出力される
+			Assert.True(File.ReadAllLines(file).Length > written);
 		}
 
 		[Fact]
