@@ -381,10 +381,9 @@ namespace iFOGMonitor
 				}
 				else if (Math.Sign(temp) == -1)
 				{
-					// Negative counts use their magnitude (~temp + 1 is -temp), so the result
-					// matches a positive count of the same size; zero is reported as exactly 0
-					// rather than 225.
-					this.ifog.Temperature = ((~temp + 1) * Properties.Settings.Default.Temp_LSB) * -100f + 225f;
+					// Negative counts keep their sign, so FFFF (-1) gives 226; zero is reported
+					// as exactly 0 rather than 225.
+					this.ifog.Temperature = (temp * Properties.Settings.Default.Temp_LSB) * -100f + 225f;
 				}
 				else
 				{

@@ -77,7 +77,7 @@ namespace iFOGMonitor.Tests
 		public void GetiFOGData_TemperatureRulesAndCorrection()
 		{
 			Assert.True((bool)Call(this.Form, "GetiFOGData", "A,00,000007D0,FFFF,0000,0000,0000,0000,0000,0000"));
-			Assert.Equal(224f, Get<iFOG>(this.Form, "ifog").Temperature, 3);
+			Assert.Equal(226f, Get<iFOG>(this.Form, "ifog").Temperature, 3);
 
 			Assert.True((bool)Call(this.Form, "GetiFOGData", "A,00,000007D0,0000,0000,0000,0000,0000,0000,0000"));
 			Assert.Equal(0f, Get<iFOG>(this.Form, "ifog").Temperature);
