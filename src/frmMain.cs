@@ -446,8 +446,9 @@ namespace iFOGMonitor
 			DateTime oDateTime = DateTime.Now;
 			// 指定フォルダ配下から条件(yyMMddxx(数値)+*.csv)のファイル名一覧を取得
 			string str_date = oDateTime.ToString("yyMMdd");
-			// Searches only today's date prefix, so numbering restarts at 00 each day.
-			string[] entries = Directory.GetFileSystemEntries(global::iFOGMonitor.Properties.Settings.Default.LogFolder, str_date + "*.csv");
+			// Searches only today's date prefix, so numbering restarts at 00 each day; a folder
+			// that is not there yet holds no files and is created at Log Start.
+			string[] entries = Directory.Exists(global::iFOGMonitor.Properties.Settings.Default.LogFolder) ? Directory.GetFileSystemEntries(global::iFOGMonitor.Properties.Settings.Default.LogFolder, str_date + "*.csv") : new string[0];
 
 			// 存在すれば、そのファイル名の最大値を求めて、そのLogNoに＋１する
 			if (entries.Length > 0)

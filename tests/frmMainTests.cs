@@ -31,6 +31,15 @@ namespace iFOGMonitor.Tests
 		}
 
 		[Fact]
+		public void Start_WithAMissingLogFolderShowsItsFirstFile()
+		{
+			Settings.Default.LogFolder = Path.Combine(this.LogFolder, "missing");
+			this.Form.Show();
+
+			Assert.Equal(Path.Combine(this.LogFolder, "missing", Today + "00.csv"), Get<TextBox>(this.Form, "txtLogFile").Text);
+		}
+
+		[Fact]
 		public void StartStop_OpensAndClosesThePort()
 		{
 			StartDevice("2000 100 00");
