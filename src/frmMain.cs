@@ -459,18 +459,18 @@ namespace iFOGMonitor
 					string bufpath = Path.GetFileName(f);
 					string[] part = bufpath.Split('.');
 
-					// yyMMddxx+.csvとなってない場合は終了
+					// yyMMddxx+.csvとなってない場合は対象外
 					if (part.Length != 2)
 					{
-						// Stops scanning at the first name that does not fit yyMMdd plus a number,
-						// so later files are not counted.
-						break;
+						// Skips a name that does not fit yyMMdd plus a number, so later files are
+						// still counted.
+						continue;
 					}
 
-					// yyMMddxx+.csvとなってない場合は終了
+					// yyMMddxx+.csvとなってない場合は対象外
 					if (part[0].Length < 8)
 					{
-						break;
+						continue;
 					}
 
 					// Everything after the six date characters is the sequence number; the next
