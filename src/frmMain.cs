@@ -154,6 +154,7 @@ namespace iFOGMonitor
 					}
 				}
 
+				withBlock.Dispose();
 			}
 
 			this.lblDummy.Focus();
@@ -180,6 +181,7 @@ namespace iFOGMonitor
 			{
 				var withBlock = new AboutBoxDialog();
 				withBlock.ShowDialog();
+				withBlock.Dispose();
 			}
 
 			this.lblDummy.Focus();
