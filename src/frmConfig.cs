@@ -73,12 +73,13 @@ namespace iFOGMonitor
 
 		private bool GetInt(TextBox textBox, Label label, out int value)
 		{
-			if (int.TryParse(textBox.Text, out value))
+			// 間隔 (ms) なので、0 以下は受け付けない
+			if (int.TryParse(textBox.Text, out value) && value > 0)
 			{
 				return true;
 			}
 
-			ShowError(textBox, label.Text + " is not a number.");
+			ShowError(textBox, label.Text + " is not a positive number.");
 			return false;
 		}
 

@@ -21,7 +21,20 @@ namespace iFOGMonitor.Tests
 			Click("mOption");
 			Assert.Equal(20, Settings.Default.RefreshTime);
 
+			// 0 ms は受け付けず、ダイアログは開いたまま
 			DialogResult result = DialogResult.None;
+			OnDialog<frmConfig>(dialog =>
+			{
+				Get<TextBox>(dialog, "txtRefreshTime").Text = "0";
+				OnDialog<Form>(box => box.Close(), "MessageBoxForm");
+				Get<Button>(dialog, "btnOK").PerformClick();
+				result = dialog.DialogResult;
+				dialog.Close();
+			});
+			Click("mOption");
+			Assert.Equal(DialogResult.None, result);
+			Assert.Equal(20, Settings.Default.RefreshTime);
+
 			OnDialog<frmConfig>(dialog =>
 			{
 				Get<ComboBox>(dialog, "cmbCOMPort").Text = "/tmp/ifog-other";

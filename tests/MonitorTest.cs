@@ -78,12 +78,12 @@ namespace iFOGMonitor.Tests
 		}
 
 		// モーダルダイアログが開いたら操作する
-		protected static void OnDialog<T>(Action<T> action) where T : Form
+		protected static void OnDialog<T>(Action<T> action, string typeName = null) where T : Form
 		{
 			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
 			timer.Tick += (sender, e) =>
 			{
-				T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+				T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(form => typeName == null || form.GetType().Name == typeName);
 				if (dialog != null && dialog.Visible)
 				{
 					timer.Stop();
