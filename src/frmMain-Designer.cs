@@ -44,7 +44,7 @@ namespace iFOGMonitor
 			this.mOption = new System.Windows.Forms.ToolStripMenuItem();
 			this.mHelp = new System.Windows.Forms.ToolStripMenuItem();
 			this.mManual = new System.Windows.Forms.ToolStripMenuItem();
-			this.mAbort = new System.Windows.Forms.ToolStripMenuItem();
+			this.mAbout = new System.Windows.Forms.ToolStripMenuItem();
 			this.ctliFOG = new ctliFOG();
 			this.lblComStatus = new System.Windows.Forms.ToolStripStatusLabel();
 			this.lblStatus = new System.Windows.Forms.ToolStripStatusLabel();
@@ -152,7 +152,7 @@ namespace iFOGMonitor
 			//
 			this.mHelp.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 				this.mManual,
-				this.mAbort
+				this.mAbout
 			});
 			this.mHelp.Font = new System.Drawing.Font("メイリオ", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(128));
 			this.mHelp.Name = "mHelp";
@@ -166,12 +166,12 @@ namespace iFOGMonitor
 			this.mManual.Text = "Manual";
 			this.mManual.Visible = false;
 			//
-			//mAbort
+			//mAbout
 			//
-			this.mAbort.Name = "mAbort";
-			this.mAbort.Size = new System.Drawing.Size(200, 22);
-			this.mAbort.Text = "About iFOG Monitor...";
-			this.mAbort.Click += new System.EventHandler(this.mAbort_Click);
+			this.mAbout.Name = "mAbout";
+			this.mAbout.Size = new System.Drawing.Size(200, 22);
+			this.mAbout.Text = "About iFOG Monitor...";
+			this.mAbout.Click += new System.EventHandler(this.mAbout_Click);
 			//
 			//lblComStatus
 			//
@@ -313,7 +313,7 @@ namespace iFOGMonitor
 		private System.Windows.Forms.ToolStripMenuItem mOption;
 		private System.Windows.Forms.ToolStripMenuItem mHelp;
 		private System.Windows.Forms.ToolStripMenuItem mManual;
-		private System.Windows.Forms.ToolStripMenuItem mAbort;
+		private System.Windows.Forms.ToolStripMenuItem mAbout;
 		private ctliFOG ctliFOG;
 		private System.Windows.Forms.ToolStripStatusLabel lblComStatus;
 		private System.Windows.Forms.ToolStripStatusLabel lblStatus;

@@ -176,7 +176,7 @@ namespace iFOGMonitor
 		}
 
 		// About..
-		private void mAbort_Click(object sender, EventArgs e)
+		private void mAbout_Click(object sender, EventArgs e)
 		{
 			{
 				var withBlock = new AboutBoxDialog();

@@ -66,7 +66,7 @@ namespace iFOGMonitor.Tests
 				text = Get<Label>(dialog, "lblVersion").Text;
 				dialog.Close();
 			});
-			Click("mAbort");
+			Click("mAbout");
 
 			Assert.Contains(typeof(frmMain).Assembly.GetName().Version.ToString(), text);
 		}
