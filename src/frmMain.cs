@@ -56,13 +56,13 @@ namespace iFOGMonitor
 
 		private iPentecEventTimer iPentecEventTimer = new iPentecEventTimer();
 
-		private comProcTimer cmprctmr;
+		private comProcTimer comProcTimerHandler;
 
 		public frmMain()
 		{
 			InitializeComponent();
 
-			cmprctmr = new comProcTimer(COMDataReviced);
+			comProcTimerHandler = new comProcTimer(COMDataReceived);
 
 		}
 
@@ -96,7 +96,7 @@ namespace iFOGMonitor
 				LogStop();
 			}
 
-			cmprctmr = null;
+			comProcTimerHandler = null;
 		}
 
 		// 最大化した時には、フォントを大きくする
@@ -271,7 +271,7 @@ namespace iFOGMonitor
 				// Marshals the tick onto the UI thread because the timer event may fire on another
 				// thread; any exception, including one raised while the form is closing, is
 				// swallowed so the timer keeps running.
-				this.Invoke(cmprctmr);
+				this.Invoke(comProcTimerHandler);
 			}
 			catch
 			{
@@ -279,7 +279,7 @@ namespace iFOGMonitor
 		}
 
 		// タイマ処理
-		private void COMDataReviced()
+		private void COMDataReceived()
 		{
 			// RS-232Cのデータ取得処理
 
