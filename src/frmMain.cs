@@ -136,26 +136,24 @@ namespace iFOGMonitor
 		// Option
 		private void mOption_Click(object sender, EventArgs e)
 		{
+			var dialog = new frmConfig();
+			int bk_interval = global::iFOGMonitor.Properties.Settings.Default.RefreshTime;
+			string bk_logfolder = global::iFOGMonitor.Properties.Settings.Default.LogFolder;
+
+			if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
-				var withBlock = new frmConfig();
-				int bk_interval = global::iFOGMonitor.Properties.Settings.Default.RefreshTime;
-				string bk_logfolder = global::iFOGMonitor.Properties.Settings.Default.LogFolder;
-
-				if (withBlock.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+				if (bk_interval != global::iFOGMonitor.Properties.Settings.Default.RefreshTime)
 				{
-					if (bk_interval != global::iFOGMonitor.Properties.Settings.Default.RefreshTime)
-					{
-						TimerMonitor.Interval = global::iFOGMonitor.Properties.Settings.Default.RefreshTime;
-					}
-
-					if (bk_logfolder != global::iFOGMonitor.Properties.Settings.Default.LogFolder)
-					{
-						GetLogFileName();
-					}
+					TimerMonitor.Interval = global::iFOGMonitor.Properties.Settings.Default.RefreshTime;
 				}
 
-				withBlock.Dispose();
+				if (bk_logfolder != global::iFOGMonitor.Properties.Settings.Default.LogFolder)
+				{
+					GetLogFileName();
+				}
 			}
+
+			dialog.Dispose();
 
 			this.lblDummy.Focus();
 		}
@@ -178,11 +176,9 @@ namespace iFOGMonitor
 		// About..
 		private void mAbout_Click(object sender, EventArgs e)
 		{
-			{
-				var withBlock = new AboutBoxDialog();
-				withBlock.ShowDialog();
-				withBlock.Dispose();
-			}
+			var dialog = new AboutBoxDialog();
+			dialog.ShowDialog();
+			dialog.Dispose();
 
 			this.lblDummy.Focus();
 		}
