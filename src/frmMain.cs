@@ -72,13 +72,13 @@ namespace iFOGMonitor
 			// iPentec タイマー イベント登録
 			this.iPentecEventTimer.OnTimer += new iPentecEventTimer.OnTimerDelegate(iPentecEventTimer1_OnTimer);
 
-			TimerMonitor.Interval = global::iFOGMonitor.Properties.Settings.Default.RefreshTime;
+			TimerMonitor.Interval = Properties.Settings.Default.RefreshTime;
 			TimerMonitor.Enabled = true;
 
-			if (global::iFOGMonitor.Properties.Settings.Default.LogFolder.Length == 0)
+			if (Properties.Settings.Default.LogFolder.Length == 0)
 			{
-				global::iFOGMonitor.Properties.Settings.Default.LogFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-				global::iFOGMonitor.Properties.Settings.Default.Save();
+				Properties.Settings.Default.LogFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+				Properties.Settings.Default.Save();
 			}
 
 			GetLogFileName();
@@ -137,17 +137,17 @@ namespace iFOGMonitor
 		private void mOption_Click(object sender, EventArgs e)
 		{
 			var dialog = new frmConfig();
-			int bk_interval = global::iFOGMonitor.Properties.Settings.Default.RefreshTime;
-			string bk_logfolder = global::iFOGMonitor.Properties.Settings.Default.LogFolder;
+			int bk_interval = Properties.Settings.Default.RefreshTime;
+			string bk_logfolder = Properties.Settings.Default.LogFolder;
 
-			if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+			if (dialog.ShowDialog() == DialogResult.OK)
 			{
-				if (bk_interval != global::iFOGMonitor.Properties.Settings.Default.RefreshTime)
+				if (bk_interval != Properties.Settings.Default.RefreshTime)
 				{
-					TimerMonitor.Interval = global::iFOGMonitor.Properties.Settings.Default.RefreshTime;
+					TimerMonitor.Interval = Properties.Settings.Default.RefreshTime;
 				}
 
-				if (bk_logfolder != global::iFOGMonitor.Properties.Settings.Default.LogFolder)
+				if (bk_logfolder != Properties.Settings.Default.LogFolder)
 				{
 					GetLogFileName();
 				}
@@ -193,12 +193,12 @@ namespace iFOGMonitor
 				if (!this.SerialPort.IsOpen)
 				{
 					this.ifog = null;
-					this.SerialPort.PortName = global::iFOGMonitor.Properties.Settings.Default.COMPort;
+					this.SerialPort.PortName = Properties.Settings.Default.COMPort;
 					this.SerialPort.Open();
 					this.SerialPort.DiscardInBuffer();
 					this.mStart.Text = STOP;
-					this.mStart.Image = global::iFOGMonitor.Properties.Resources.Stop;
-					this.iPentecEventTimer.Interval = global::iFOGMonitor.Properties.Settings.Default.Interval;
+					this.mStart.Image = Properties.Resources.Stop;
+					this.iPentecEventTimer.Interval = Properties.Settings.Default.Interval;
 					this.iPentecEventTimer.Enabled = true;
 					COMStatus(STATUS.Normal);
 				}
@@ -213,7 +213,7 @@ namespace iFOGMonitor
 		{
 			COMStatus(STATUS.Stop);
 			this.mStart.Text = START;
-			this.mStart.Image = global::iFOGMonitor.Properties.Resources.Start;
+			this.mStart.Image = Properties.Resources.Start;
 		}
 
 		// ========================================
@@ -232,7 +232,7 @@ namespace iFOGMonitor
 			}
 
 			this.mLogStart.Text = STOP;
-			this.mLogStart.Image = global::iFOGMonitor.Properties.Resources.Stop;
+			this.mLogStart.Image = Properties.Resources.Stop;
 
 			this.lblProgressBar.Visible = true;
 			this.txtLogFile.Enabled = false;
@@ -252,7 +252,7 @@ namespace iFOGMonitor
 			}
 
 			this.mLogStart.Text = START;
-			this.mLogStart.Image = global::iFOGMonitor.Properties.Resources.Start;
+			this.mLogStart.Image = Properties.Resources.Start;
 			this.lblProgressBar.Visible = false;
 			this.txtLogFile.Enabled = true;
 			this.IsLog = false;
@@ -446,7 +446,7 @@ namespace iFOGMonitor
 			string str_date = oDateTime.ToString("yyMMdd");
 			// Searches only today's date prefix, so numbering restarts at 00 each day; a folder
 			// that is not there yet holds no files and is created at Log Start.
-			string[] entries = Directory.Exists(global::iFOGMonitor.Properties.Settings.Default.LogFolder) ? Directory.GetFileSystemEntries(global::iFOGMonitor.Properties.Settings.Default.LogFolder, str_date + "*.csv") : new string[0];
+			string[] entries = Directory.Exists(Properties.Settings.Default.LogFolder) ? Directory.GetFileSystemEntries(Properties.Settings.Default.LogFolder, str_date + "*.csv") : new string[0];
 
 			// 存在すれば、そのファイル名の最大値を求めて、そのLogNoに＋１する
 			if (entries.Length > 0)
@@ -492,7 +492,7 @@ namespace iFOGMonitor
 					cnt = global::System.Convert.ToString(intLogNum).Length;
 				}
 				logfilename = str_date + intLogNum.ToString().PadLeft(cnt, '0') + ".csv";
-				this.txtLogFile.Text = global::iFOGMonitor.Properties.Settings.Default.LogFolder + Path.DirectorySeparatorChar + logfilename;
+				this.txtLogFile.Text = Properties.Settings.Default.LogFolder + Path.DirectorySeparatorChar + logfilename;
 			}
 		}
 			
@@ -503,16 +503,16 @@ namespace iFOGMonitor
 		// ログファイル生成
 		private bool CheckCreateLogFile()
 		{
-			string logFolder = global::iFOGMonitor.Properties.Settings.Default.LogFolder;
+			string logFolder = Properties.Settings.Default.LogFolder;
 
-			if (!Directory.Exists(global::iFOGMonitor.Properties.Settings.Default.LogFolder))
+			if (!Directory.Exists(Properties.Settings.Default.LogFolder))
 			{
-				if (global::iFOGMonitor.Properties.Settings.Default.LogFolder.Length == 0)
+				if (Properties.Settings.Default.LogFolder.Length == 0)
 				{
-					global::iFOGMonitor.Properties.Settings.Default.LogFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-					global::iFOGMonitor.Properties.Settings.Default.Save();
+					Properties.Settings.Default.LogFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+					Properties.Settings.Default.Save();
 				}
-				Directory.CreateDirectory(global::iFOGMonitor.Properties.Settings.Default.LogFolder);
+				Directory.CreateDirectory(Properties.Settings.Default.LogFolder);
 			}
 
 			if (!CreateLogFile())
@@ -697,7 +697,7 @@ namespace iFOGMonitor
 			}
 
 			this.mStart.Text = START;
-			this.mStart.Image = global::iFOGMonitor.Properties.Resources.Start;
+			this.mStart.Image = Properties.Resources.Start;
 
 			this.lblComStatus.Text = "Disconnect";
 			this.lblComStatus.BackColor = System.Drawing.SystemColors.Control;
@@ -714,9 +714,9 @@ namespace iFOGMonitor
 				this.iPentecEventTimer.Enabled = false;
 				this.SerialPort.Close();
 			}
-			catch (System.Exception ex)
+			catch (Exception ex)
 			{
-				System.Windows.Forms.MessageBox.Show(ex.Message);
+				MessageBox.Show(ex.Message);
 			}
 		}
 	}
