@@ -394,7 +394,7 @@ namespace iFOGMonitor
 				// e.g. 36 becomes 0.01.
 				bias = Properties.Settings.Default.FOG_BIAS / 3600f;
 				// Example: raw 2000 with FOG_SF 1000 and bias 0.01 gives 2.01.
-				angularVelocity = (raw_angularVelocity / (float)Properties.Settings.Default.FOG_SF) + bias;
+				angularVelocity = (raw_angularVelocity / Properties.Settings.Default.FOG_SF) + bias;
 
 				if (Properties.Settings.Default.TempCorrectionEnabled)
 				{
@@ -441,9 +441,8 @@ namespace iFOGMonitor
 			string logfilename = "";
 			int intLogNum = 0;
 
-			DateTime oDateTime = DateTime.Now;
 			// 指定フォルダ配下から条件(yyMMddxx(数値)+*.csv)のファイル名一覧を取得
-			string str_date = oDateTime.ToString("yyMMdd");
+			string str_date = DateTime.Now.ToString("yyMMdd");
 			// Searches only today's date prefix, so numbering restarts at 00 each day; a folder
 			// that is not there yet holds no files and is created at Log Start.
 			string[] entries = Directory.Exists(Properties.Settings.Default.LogFolder) ? Directory.GetFileSystemEntries(Properties.Settings.Default.LogFolder, str_date + "*.csv") : new string[0];
@@ -475,7 +474,7 @@ namespace iFOGMonitor
 					// file is one above the highest found.
 					string logNum = part[0].Substring(6);
 					int i = 0;
-					if (int.TryParse(logNum, out i) == true)
+					if (int.TryParse(logNum, out i))
 					{
 						intLogNum = Math.Max(intLogNum, i + 1);
 					}
@@ -487,9 +486,9 @@ namespace iFOGMonitor
 				// 0をパディングして、２桁にする
 				int cnt = 2;
 				// Pads to at least two digits; e.g. 7 becomes "07", while 123 stays "123".
-				if (global::System.Convert.ToString(intLogNum).Length >= 2)
+				if (intLogNum.ToString().Length >= 2)
 				{
-					cnt = global::System.Convert.ToString(intLogNum).Length;
+					cnt = intLogNum.ToString().Length;
 				}
 				logfilename = str_date + intLogNum.ToString().PadLeft(cnt, '0') + ".csv";
 				this.txtLogFile.Text = Properties.Settings.Default.LogFolder + Path.DirectorySeparatorChar + logfilename;
@@ -503,8 +502,6 @@ namespace iFOGMonitor
 		// ログファイル生成
 		private bool CheckCreateLogFile()
 		{
-			string logFolder = Properties.Settings.Default.LogFolder;
-
 			if (!Directory.Exists(Properties.Settings.Default.LogFolder))
 			{
 				if (Properties.Settings.Default.LogFolder.Length == 0)
